@@ -9,7 +9,6 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using ScottPlot;
-using ScottPlot.Config;
 
 
 namespace PlotLog
