@@ -91,6 +91,7 @@ namespace PlotLog
             //GUI timer
             _guiTimer = new System.Windows.Forms.Timer { Interval = 1000 };
             _guiTimer.Tick += updateGUI;
+            _guiTimer.Start();
 
             //Set some defaults for baud, parity, data bits and stop bits
             BaudRateBox.SelectedIndex = 2;
@@ -360,9 +361,35 @@ namespace PlotLog
                     //Bind the event handler            
                     _serialPort.DataReceived -= sp_DataReceived;
                     _serialPort.DataReceived += sp_DataReceived;
+
+                    //Mono never raises DataReceived, so listen on a thread of our own there
+                    if (Type.GetType("Mono.Runtime") != null)
+                        new Thread(listen) { IsBackground = true }.Start();
                 }
 
 
+            }
+            catch (Exception)
+            {
+
+            }
+        }
+
+        /// <summary>
+        /// The listening thread: hands each arrival to sp_DataReceived while _continue, and ends
+        /// quietly when Disconnect closes the port.
+        /// </summary>
+        private void listen()
+        {
+            try
+            {
+                while (_continue)
+                {
+                    if (_serialPort.BytesToRead > 0)
+                        sp_DataReceived(_serialPort, null);
+                    else
+                        Thread.Sleep(10);
+                }
             }
             catch (Exception)
             {
