@@ -928,17 +928,16 @@ namespace PlotLog
         }
 
         /// <summary>
-        /// saveData returns as soon as isLogging is false, so lines buffered since the last 5 s
-        /// tick are not written before the stop line. Resetting dataNum here also restarts the
-        /// scrolling plot window.
+        /// Lines buffered since the last 5 s tick are written before the stop line, while
+        /// isLogging still lets saveData run.
         /// </summary>
         private void StopLogging_Click(object sender, EventArgs e)
         {
             try
             {
+                saveData(this, EventArgs.Empty);
                 isLogging = false;
                 _startLoggingFrom = 0;
-                dataNum = 0;
 
 
                 //Save the data if we've got a file
