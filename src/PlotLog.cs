@@ -215,35 +215,40 @@ namespace PlotLog
         {
             if (!isLogging) return;
 
-            try
+            // The serial thread adds to the buffers under the same lock, so no line comes in
+            // between the write and the clear
+            lock (_rawDataList)
             {
-                //Save the data if we've got a file
-                if (File.Exists(_fileName))
+                try
                 {
-                    using (StreamWriter sw = File.AppendText(_fileName))
+                    //Save the data if we've got a file
+                    if (File.Exists(_fileName))
                     {
-                        string log = "";
-
-
-                        for (int i = 0; i < _rawDataList.Count; i++)
+                        using (StreamWriter sw = File.AppendText(_fileName))
                         {
-                            // The delimiter set at save time is used here, not the one that was
-                            // active when the line arrived.
-                            log = log + _rawDataTimeSeries[i] + _delimiter + _rawDataList[i] + "\n";
+                            string log = "";
+
+
+                            for (int i = 0; i < _rawDataList.Count; i++)
+                            {
+                                // The delimiter set at save time is used here, not the one that was
+                                // active when the line arrived.
+                                log = log + _rawDataTimeSeries[i] + _delimiter + _rawDataList[i] + "\n";
+                            }
+
+                            sw.Write(log);
                         }
 
-                        sw.Write(log);
                     }
 
+                    //Clear the data
+                    _rawDataList.Clear();
+                    _rawDataTimeSeries.Clear();
                 }
+                catch (Exception)
+                {
 
-                //Clear the data
-                _rawDataList.Clear();
-                _rawDataTimeSeries.Clear();
-            }
-            catch (Exception)
-            {
-
+                }
             }
         }
 
@@ -426,10 +431,13 @@ namespace PlotLog
                 //Get the raw data
                 if (isLogging)
                 {
-                    // Seconds since Connect, taken from the millisecond stopwatch; 1234 ms becomes
-                    // 1.234.
-                    _rawDataTimeSeries.Add(runtime.ElapsedMilliseconds * .001);
-                    _rawDataList.Add(data);
+                    lock (_rawDataList)
+                    {
+                        // Seconds since Connect, taken from the millisecond stopwatch; 1234 ms becomes
+                        // 1.234.
+                        _rawDataTimeSeries.Add(runtime.ElapsedMilliseconds * .001);
+                        _rawDataList.Add(data);
+                    }
                 }
 
                 // Counted before any delimiter or channel check, so lines that are rejected below

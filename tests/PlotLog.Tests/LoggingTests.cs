@@ -73,6 +73,32 @@ namespace PlotLog.Tests
         }
 
         [Fact]
+        public void LinesThatComeWhileTheBufferIsSavedAreLogged()
+        {
+            using (var device = new Device())
+            using (var window = new Window())
+            {
+                LogInto(window, folder);
+                window.Connect(device);
+                window.Click("StartLogging");
+                var lines = Enumerable.Range(1, 40).Select(i => i + " " + i).ToArray();
+                device.Send(lines);
+
+                // The save timer's tick, again and again while the lines come in.
+                var saveData = (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), window.Form, "saveData");
+                while (!window.Lines().Contains("40 40"))
+                    window.Do(() =>
+                    {
+                        for (int i = 0; i < 1000; i++)
+                            saveData(null, EventArgs.Empty);
+                    });
+                window.Click("StopLogging");
+
+                AssertLogged(LogFile(), lines);
+            }
+        }
+
+        [Fact]
         public void LogDataOnConnectStartsAndDisconnectStopsLogging()
         {
             using (var device = new Device())
