@@ -184,18 +184,21 @@ namespace PlotLog
                 //Otherwise just run
                 try
                 {
-                    if (!NoDelimiterCheckbox.Checked)
+                    lock (formsPlot1.plt)
                     {
+                        if (!NoDelimiterCheckbox.Checked)
+                        {
 
-                        //This resizes the visible area as things scroll - gives us a bit of an old-school scrolling oscilloscope look
-                        if (dataNum > (double)_plotWindowTime.Value)
-                            formsPlot1.plt.Axis(dataNum - (double)_plotWindowTime.Value, (double)dataNum);
+                            //This resizes the visible area as things scroll - gives us a bit of an old-school scrolling oscilloscope look
+                            if (dataNum > (double)_plotWindowTime.Value)
+                                formsPlot1.plt.Axis(dataNum - (double)_plotWindowTime.Value, (double)dataNum);
 
 
-                        else
-                            formsPlot1.plt.AxisAuto(0.05, 0.1, false, false, true);
+                            else
+                                formsPlot1.plt.AxisAuto(0.05, 0.1, false, false, true);
 
-                        formsPlot1.Render(false, false, false);
+                            formsPlot1.Render(false, false, false);
+                        }
                     }
                 }
                 catch (Exception)
@@ -404,7 +407,9 @@ namespace PlotLog
 
         /// <summary>
         /// Runs on the SerialPort's worker thread, not the GUI thread, so every control access
-        /// below goes through Invoke when InvokeRequired. ReadLine blocks until a newline arrives
+        /// below goes through BeginInvoke when InvokeRequired. It waits on the GUI thread only
+        /// while _continue holds, since Disconnect's Close there waits for this handler to return.
+        /// ReadLine blocks until a newline arrives
         /// or the 500 ms ReadTimeout expires; the TimeoutException from a partial line is swallowed
         /// by the catch at the end.
         /// </summary>
@@ -417,10 +422,6 @@ namespace PlotLog
             //Plotting time
             codetimer.Reset();
             codetimer.Start();
-            // The plot is rebuilt from scratch for every line. Only channels whose checkbox is
-            // still checked get re-added below, so unchecking a channel removes its trace on the
-            // next line and stops its list from growing.
-            formsPlot1.plt.Clear();
 
             try
             {
@@ -442,7 +443,8 @@ namespace PlotLog
 
                 // Counted before any delimiter or channel check, so lines that are rejected below
                 // still advance the sample number that drives the scrolling x-axis window.
-                dataNum++;
+                lock (formsPlot1.plt)
+                    dataNum++;
 
 
 
@@ -452,7 +454,8 @@ namespace PlotLog
 
                     // Also added before the delimiter check, so this list gets one entry per
                     // received line, whether or not the line is plotted.
-                    _timeSeries.Add(runtime.ElapsedMilliseconds * .001);
+                    lock (formsPlot1.plt)
+                        _timeSeries.Add(runtime.ElapsedMilliseconds * .001);
 
                     //Plot seriously only if there's a delimiter 
                     if (!data.Contains(_delimiter))
@@ -466,7 +469,7 @@ namespace PlotLog
                     {
                         if (InvokeRequired)
                         {
-                            Invoke(new MethodInvoker(delegate ()
+                            BeginInvoke(new MethodInvoker(delegate ()
                             {
                                 //Append data to the richtext box
                                 rtxtDataArea.AppendText("Invalid data format: Fewer than 1 or more than 10 channels.\n");
@@ -488,7 +491,7 @@ namespace PlotLog
                     {
                         if (InvokeRequired)
                         {
-                            Invoke(new MethodInvoker(delegate ()
+                            BeginInvoke(new MethodInvoker(delegate ()
                             {
                                 //Append data to the richtext box
                                 rtxtDataArea.AppendText("New channels detected.  Disconnect and reconnect to start plotting again.\n");
@@ -515,7 +518,7 @@ namespace PlotLog
 
                         if (InvokeRequired)
                         {
-                            Invoke(new MethodInvoker(delegate ()
+                            IAsyncResult shown = BeginInvoke(new MethodInvoker(delegate ()
                             {
                                 if (_numChannels > 0)
                                 {
@@ -572,6 +575,9 @@ namespace PlotLog
 
                             }));
 
+                            // The loop below plots only checked channels; Disconnect ends the wait
+                            while (_continue && !shown.IsCompleted)
+                                Thread.Sleep(1);
                         }
                         else
                         {
@@ -635,116 +641,128 @@ namespace PlotLog
 
 
                     //Loop through the channels, add the data and plot them
-                    for (int i = 0; i < _numChannels; i++)
+                    lock (formsPlot1.plt)
                     {
-                        // A field that does not parse leaves temp at 0, so a bad value is plotted
-                        // as 0 instead of skipping the sample.
-                        Double.TryParse(items[i], out double temp);
+                        // The plot is rebuilt from scratch for every plotted line, under the lock that
+                        // every redraw takes. Only channels whose checkbox is still checked get re-added
+                        // below, so unchecking a channel removes its trace on the next line and stops its
+                        // list from growing.
+                        formsPlot1.plt.Clear();
 
-                        switch (i)
+                        for (int i = 0; i < _numChannels; i++)
                         {
-                            case 0:
-                                if (checkBox0.Checked)
-                                {
-                                    _list0.Add(temp);
-                                    // With a sample rate of 1 and an x offset of 0, the x value of
-                                    // each point is its index in the list, so the same
-                                    // sample-count scale is used by the Axis window below.
-                                    formsPlot1.plt.PlotSignal(_list0.ToArray(), 1, 0, 0, null, 1, 5, "0");
-                                }
-                                break;
-                            case 1:
-                                if (checkBox1.Checked)
-                                {
-                                    _list1.Add(temp);
-                                    formsPlot1.plt.PlotSignal(_list1.ToArray(), 1, 0, 0, null, 1, 5, "1");
-                                }
-                                break;
+                            // A field that does not parse leaves temp at 0, so a bad value is plotted
+                            // as 0 instead of skipping the sample.
+                            Double.TryParse(items[i], out double temp);
 
-                            case 2:
-                                if (checkBox2.Checked)
-                                {
-                                    _list2.Add(temp);
-                                    formsPlot1.plt.PlotSignal(_list2.ToArray(), 1, 0, 0, null, 1, 5, "2");
-                                }
-                                break;
+                            switch (i)
+                            {
+                                case 0:
+                                    if (checkBox0.Checked)
+                                    {
+                                        _list0.Add(temp);
+                                        // With a sample rate of 1 and an x offset of 0, the x value of
+                                        // each point is its index in the list, so the same
+                                        // sample-count scale is used by the Axis window below.
+                                        formsPlot1.plt.PlotSignal(_list0.ToArray(), 1, 0, 0, null, 1, 5, "0");
+                                    }
+                                    break;
+                                case 1:
+                                    if (checkBox1.Checked)
+                                    {
+                                        _list1.Add(temp);
+                                        formsPlot1.plt.PlotSignal(_list1.ToArray(), 1, 0, 0, null, 1, 5, "1");
+                                    }
+                                    break;
 
-                            case 3:
-                                if (checkBox3.Checked)
-                                {
-                                    _list3.Add(temp);
-                                    formsPlot1.plt.PlotSignal(_list3.ToArray(), 1, 0, 0, null, 1, 5, "3");
-                                }
-                                break;
+                                case 2:
+                                    if (checkBox2.Checked)
+                                    {
+                                        _list2.Add(temp);
+                                        formsPlot1.plt.PlotSignal(_list2.ToArray(), 1, 0, 0, null, 1, 5, "2");
+                                    }
+                                    break;
 
-                            case 4:
-                                if (checkBox4.Checked)
-                                {
-                                    _list4.Add(temp);
-                                    formsPlot1.plt.PlotSignal(_list4.ToArray(), 1, 0, 0, null, 1, 5, "4");
-                                }
-                                break;
+                                case 3:
+                                    if (checkBox3.Checked)
+                                    {
+                                        _list3.Add(temp);
+                                        formsPlot1.plt.PlotSignal(_list3.ToArray(), 1, 0, 0, null, 1, 5, "3");
+                                    }
+                                    break;
 
-                            case 5:
-                                if (checkBox5.Checked)
-                                {
-                                    _list5.Add(temp);
-                                    formsPlot1.plt.PlotSignal(_list5.ToArray(), 1, 0, 0, null, 1, 5, "5");
-                                }
-                                break;
+                                case 4:
+                                    if (checkBox4.Checked)
+                                    {
+                                        _list4.Add(temp);
+                                        formsPlot1.plt.PlotSignal(_list4.ToArray(), 1, 0, 0, null, 1, 5, "4");
+                                    }
+                                    break;
 
-                            case 6:
-                                if (checkBox6.Checked)
-                                {
-                                    _list6.Add(temp);
-                                    formsPlot1.plt.PlotSignal(_list6.ToArray(), 1, 0, 0, null, 1, 5, "6");
-                                }
-                                break;
+                                case 5:
+                                    if (checkBox5.Checked)
+                                    {
+                                        _list5.Add(temp);
+                                        formsPlot1.plt.PlotSignal(_list5.ToArray(), 1, 0, 0, null, 1, 5, "5");
+                                    }
+                                    break;
 
-                            case 7:
-                                if (checkBox7.Checked)
-                                {
-                                    _list7.Add(temp);
-                                    formsPlot1.plt.PlotSignal(_list7.ToArray(), 1, 0, 0, null, 1, 5, "7");
-                                }
-                                break;
+                                case 6:
+                                    if (checkBox6.Checked)
+                                    {
+                                        _list6.Add(temp);
+                                        formsPlot1.plt.PlotSignal(_list6.ToArray(), 1, 0, 0, null, 1, 5, "6");
+                                    }
+                                    break;
 
-                            case 8:
-                                if (checkBox8.Checked)
-                                {
-                                    _list8.Add(temp);
-                                    formsPlot1.plt.PlotSignal(_list8.ToArray(), 1, 0, 0, null, 1, 5, "8");
-                                }
-                                break;
+                                case 7:
+                                    if (checkBox7.Checked)
+                                    {
+                                        _list7.Add(temp);
+                                        formsPlot1.plt.PlotSignal(_list7.ToArray(), 1, 0, 0, null, 1, 5, "7");
+                                    }
+                                    break;
 
-                            case 9:
-                                if (checkBox9.Checked)
-                                {
-                                    _list9.Add(temp);
-                                    formsPlot1.plt.PlotSignal(_list9.ToArray(), 1, 0, 0, null, 1, 5, "9");
-                                }
-                                break;
+                                case 8:
+                                    if (checkBox8.Checked)
+                                    {
+                                        _list8.Add(temp);
+                                        formsPlot1.plt.PlotSignal(_list8.ToArray(), 1, 0, 0, null, 1, 5, "8");
+                                    }
+                                    break;
+
+                                case 9:
+                                    if (checkBox9.Checked)
+                                    {
+                                        _list9.Add(temp);
+                                        formsPlot1.plt.PlotSignal(_list9.ToArray(), 1, 0, 0, null, 1, 5, "9");
+                                    }
+                                    break;
+                            }
+
                         }
-
                     }
                     if (InvokeRequired)
                     {
-                        Invoke(new MethodInvoker(delegate ()
+                        BeginInvoke(new MethodInvoker(delegate ()
                         {
                             //Append data to the richtext box
                             rtxtDataArea.AppendText(data + "\n");
                             rtxtDataArea.ScrollToCaret();
 
 
-                            //This resizes the visible area as things scroll - gives us a bit of an old-school scrolling oscilloscope look
-                            if (dataNum > (double)_plotWindowTime.Value)
-                                formsPlot1.plt.Axis(dataNum - (double)_plotWindowTime.Value, (double)dataNum);
+                            lock (formsPlot1.plt)
+                            {
+                                //This resizes the visible area as things scroll - gives us a bit of an old-school scrolling oscilloscope look
+                                if (dataNum > (double)_plotWindowTime.Value)
+                                    formsPlot1.plt.Axis(dataNum - (double)_plotWindowTime.Value, (double)dataNum);
 
-                            else
-                                formsPlot1.plt.AxisAuto(0.05, 0.1, false, false, true);
+                                else
+                                    formsPlot1.plt.AxisAuto(0.05, 0.1, false, false, true);
 
 
-                            formsPlot1.Render(false, false, false);
+                                formsPlot1.Render(false, false, false);
+                            }
 
 
                         }));
@@ -772,7 +790,7 @@ namespace PlotLog
                     // split or plotted.
                     if (InvokeRequired)
                     {
-                        Invoke(new MethodInvoker(delegate ()
+                        BeginInvoke(new MethodInvoker(delegate ()
                         {
                         //Append data to the richtext box
                         rtxtDataArea.AppendText(data + "\n");
@@ -866,20 +884,25 @@ namespace PlotLog
             try
             {
                 rtxtDataArea.Text = "";
-                _timeSeries.Clear();
-                _list0.Clear();
-                _list1.Clear();
-                _list2.Clear();
-                _list3.Clear();
-                _list4.Clear();
-                _list5.Clear();
-                _list6.Clear();
-                _list7.Clear();
-                _list8.Clear();
-                _list9.Clear();
 
-                dataNum = 0;
-                _startLoggingFrom = 0;
+                // The serial thread adds to these under the same lock
+                lock (formsPlot1.plt)
+                {
+                    _timeSeries.Clear();
+                    _list0.Clear();
+                    _list1.Clear();
+                    _list2.Clear();
+                    _list3.Clear();
+                    _list4.Clear();
+                    _list5.Clear();
+                    _list6.Clear();
+                    _list7.Clear();
+                    _list8.Clear();
+                    _list9.Clear();
+
+                    dataNum = 0;
+                    _startLoggingFrom = 0;
+                }
 
             }
             catch (Exception)
