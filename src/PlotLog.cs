@@ -417,6 +417,22 @@ namespace PlotLog
         {
             if (!_continue) return;
 
+            // One DataReceived event can bring several lines, so the event reads on, one line a
+            // call, until none is waiting; the listening thread passes no event and loops itself
+            if (e != null)
+            {
+                try
+                {
+                    do
+                        sp_DataReceived(sender, null);
+                    while (_continue && _serialPort.BytesToRead > 0);
+                }
+                catch (Exception)
+                {
+
+                }
+                return;
+            }
 
 
             //Plotting time
