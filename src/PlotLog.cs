@@ -667,9 +667,9 @@ namespace PlotLog
 
                         for (int i = 0; i < _numChannels; i++)
                         {
-                            // A field that does not parse leaves temp at 0, so a bad value is plotted
-                            // as 0 instead of skipping the sample.
-                            Double.TryParse(items[i], out double temp);
+                            // A field that does not parse, or that a short line lacks, leaves temp at 0,
+                            // so a bad value is plotted as 0 instead of skipping the sample.
+                            Double.TryParse(i < items.Length ? items[i] : "", out double temp);
 
                             switch (i)
                             {
