@@ -938,9 +938,8 @@ namespace PlotLog
         }
 
         /// <summary>
-        /// Also called from Connect when "Log Data on Connect" is checked. isLogging is set even
-        /// when the directory does not exist or the file could not be created; in that case
-        /// saveData discards what is buffered.
+        /// Also called from Connect when "Log Data on Connect" is checked. isLogging is set only
+        /// once the file is created, so nothing is buffered for a directory that does not exist.
         /// </summary>
         private void StartLogging_Click(object sender, EventArgs e)
         {
@@ -963,15 +962,15 @@ namespace PlotLog
                         Byte[] title = new UTF8Encoding(true).GetBytes("PlotLog\nRecording Started at: " + DateTime.Now.ToString() + "\n");
                         fs.Write(title, 0, title.Length);
                     }
+
+                    isLogging = true;
+                    _startLoggingFrom = dataNum;
                 }
             }
             catch (Exception)
             {
 
             }
-
-            isLogging = true;
-            _startLoggingFrom = dataNum;
         }
 
         /// <summary>
