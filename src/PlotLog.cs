@@ -767,17 +767,25 @@ namespace PlotLog
                             rtxtDataArea.ScrollToCaret();
 
 
-                            lock (formsPlot1.plt)
+                            // A failed redraw is swallowed, as in updateGUI
+                            try
                             {
-                                //This resizes the visible area as things scroll - gives us a bit of an old-school scrolling oscilloscope look
-                                if (dataNum > (double)_plotWindowTime.Value)
-                                    formsPlot1.plt.Axis(dataNum - (double)_plotWindowTime.Value, (double)dataNum);
+                                lock (formsPlot1.plt)
+                                {
+                                    //This resizes the visible area as things scroll - gives us a bit of an old-school scrolling oscilloscope look
+                                    if (dataNum > (double)_plotWindowTime.Value)
+                                        formsPlot1.plt.Axis(dataNum - (double)_plotWindowTime.Value, (double)dataNum);
 
-                                else
-                                    formsPlot1.plt.AxisAuto(0.05, 0.1, false, false, true);
+                                    else
+                                        formsPlot1.plt.AxisAuto(0.05, 0.1, false, false, true);
 
 
-                                formsPlot1.Render(false, false, false);
+                                    formsPlot1.Render(false, false, false);
+                                }
+                            }
+                            catch (Exception)
+                            {
+
                             }
 
 
