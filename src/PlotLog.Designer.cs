@@ -33,7 +33,7 @@ namespace PlotLog
             this.ParityLabel = new System.Windows.Forms.Label();
             this.BaudRateLabel = new System.Windows.Forms.Label();
             this.DelimiterLabel = new System.Windows.Forms.Label();
-            this.textBox1 = new System.Windows.Forms.TextBox();
+            this.DelimiterBox = new System.Windows.Forms.TextBox();
             this.StopLogging = new System.Windows.Forms.Button();
             this.StartLogging = new System.Windows.Forms.Button();
             this.DataFileDirectory = new System.Windows.Forms.TextBox();
@@ -78,7 +78,7 @@ namespace PlotLog
             this.groupBox9.Controls.Add(this.ParityLabel);
             this.groupBox9.Controls.Add(this.BaudRateLabel);
             this.groupBox9.Controls.Add(this.DelimiterLabel);
-            this.groupBox9.Controls.Add(this.textBox1);
+            this.groupBox9.Controls.Add(this.DelimiterBox);
             this.groupBox9.Controls.Add(this.StopLogging);
             this.groupBox9.Controls.Add(this.StartLogging);
             this.groupBox9.Controls.Add(this.DataFileDirectory);
@@ -225,13 +225,13 @@ namespace PlotLog
             this.DelimiterLabel.TabIndex = 25;
             this.DelimiterLabel.Text = "Delimiter (empty for space):";
             // 
-            // textBox1
+            // DelimiterBox
             // 
-            this.textBox1.Location = new System.Drawing.Point(205, 109);
-            this.textBox1.Name = "textBox1";
-            this.textBox1.Size = new System.Drawing.Size(30, 20);
-            this.textBox1.TabIndex = 24;
-            this.textBox1.TextChanged += new System.EventHandler(this.textBox1_TextChanged);
+            this.DelimiterBox.Location = new System.Drawing.Point(205, 109);
+            this.DelimiterBox.Name = "DelimiterBox";
+            this.DelimiterBox.Size = new System.Drawing.Size(30, 20);
+            this.DelimiterBox.TabIndex = 24;
+            this.DelimiterBox.TextChanged += new System.EventHandler(this.DelimiterBox_TextChanged);
             // 
             // StopLogging
             // 
@@ -569,7 +569,7 @@ namespace PlotLog
         private System.Windows.Forms.Label label1;
         private ScottPlot.FormsPlot formsPlot1;
         private System.Windows.Forms.Label DelimiterLabel;
-        private System.Windows.Forms.TextBox textBox1;
+        private System.Windows.Forms.TextBox DelimiterBox;
         private System.Windows.Forms.CheckBox checkBox0;
         private System.Windows.Forms.CheckBox checkBox1;
         private System.Windows.Forms.CheckBox checkBox2;

@@ -1009,13 +1009,13 @@ namespace PlotLog
             }
         }
 
-        private void textBox1_TextChanged(object sender, EventArgs e)
+        private void DelimiterBox_TextChanged(object sender, EventArgs e)
         {
             try
             {
                 // An empty box falls back to a space, and only the first character is used, so ","
                 // and ",;" both split on a comma.
-                _delimiter = textBox1.Text.Length > 0 ? textBox1.Text[0] : ' ';
+                _delimiter = DelimiterBox.Text.Length > 0 ? DelimiterBox.Text[0] : ' ';
             }
             catch (Exception)
             {

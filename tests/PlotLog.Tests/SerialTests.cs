@@ -119,8 +119,8 @@ namespace PlotLog.Tests
             using (var device = new Device())
             using (var window = new Window())
             {
-                window.Do(() => window.Find<TextBox>("textBox1").Text = ";");
-                window.Do(() => window.Find<TextBox>("textBox1").Text = delimiter);
+                window.Do(() => window.Find<TextBox>("DelimiterBox").Text = ";");
+                window.Do(() => window.Find<TextBox>("DelimiterBox").Text = delimiter);
                 window.Connect(device);
                 device.Send(line);
                 window.WaitForLine(line);
