@@ -1069,7 +1069,7 @@ namespace PlotLog
                 checkBox6.Visible = false;
         }
 
-        private void Form1_Load(object sender, EventArgs e)
+        private void PlotLog_Load(object sender, EventArgs e)
         {
 
         }
