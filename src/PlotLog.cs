@@ -161,8 +161,8 @@ namespace PlotLog
                             {
 
                                 //This resizes the visible area as things scroll - gives us a bit of an old-school scrolling oscilloscope look
-                                if (dataNum > (double)_plotWindowTime.Value)
-                                    formsPlot1.plt.Axis(dataNum - (double)_plotWindowTime.Value, (double)dataNum);
+                                if (dataNum > _plotWindowTime.Value)
+                                    formsPlot1.plt.Axis(dataNum - (double)_plotWindowTime.Value, dataNum);
 
 
                                 else
@@ -190,8 +190,8 @@ namespace PlotLog
                         {
 
                             //This resizes the visible area as things scroll - gives us a bit of an old-school scrolling oscilloscope look
-                            if (dataNum > (double)_plotWindowTime.Value)
-                                formsPlot1.plt.Axis(dataNum - (double)_plotWindowTime.Value, (double)dataNum);
+                            if (dataNum > _plotWindowTime.Value)
+                                formsPlot1.plt.Axis(dataNum - (double)_plotWindowTime.Value, dataNum);
 
 
                             else
@@ -263,7 +263,7 @@ namespace PlotLog
                 var ports = SerialPort.GetPortNames();
                 cmbPortName.Items.Clear();
 
-                foreach (var portname in ports.ToArray())
+                foreach (var portname in ports)
                 {
                     cmbPortName.Items.Add(portname);
                 }
@@ -773,8 +773,8 @@ namespace PlotLog
                                 lock (formsPlot1.plt)
                                 {
                                     //This resizes the visible area as things scroll - gives us a bit of an old-school scrolling oscilloscope look
-                                    if (dataNum > (double)_plotWindowTime.Value)
-                                        formsPlot1.plt.Axis(dataNum - (double)_plotWindowTime.Value, (double)dataNum);
+                                    if (dataNum > _plotWindowTime.Value)
+                                        formsPlot1.plt.Axis(dataNum - (double)_plotWindowTime.Value, dataNum);
 
                                     else
                                         formsPlot1.plt.AxisAuto(0.05, 0.1, false, false, true);
@@ -798,8 +798,8 @@ namespace PlotLog
                     rtxtDataArea.ScrollToCaret();
 
                     //This resizes the visible area as things scroll - gives us a bit of an old-school scrolling oscilloscope look
-                    if (dataNum > (double)_plotWindowTime.Value)
-                        formsPlot1.plt.Axis(dataNum - (double)_plotWindowTime.Value, (double)dataNum);
+                    if (dataNum > _plotWindowTime.Value)
+                        formsPlot1.plt.Axis(dataNum - (double)_plotWindowTime.Value, dataNum);
 
 
                     else
