@@ -18,7 +18,7 @@ namespace PlotLog
         //Timer for auto self saving
         private System.Windows.Forms.Timer _saveDataTimer;
 
-        //Timer for updating khe GUI
+        //Timer for updating the GUI
         private System.Windows.Forms.Timer _guiTimer;
 
         public int _numChannels { get; set; }
@@ -57,7 +57,7 @@ namespace PlotLog
         //Whether we're actively logging data
         public bool isLogging;
 
-        //Which data point to start plotting from
+        //Which data point logging started from
         int _startLoggingFrom;
 
         //The timers --> when we start timing, how much time has elapsed since we started timing, and how much time we've taken to finish data processing/plotting
@@ -99,7 +99,7 @@ namespace PlotLog
             DataBitsBox.SelectedIndex = 0;
             StopBitsBox.SelectedIndex = 0;
 
-            //Serial port paramters
+            //Serial port parameters
             _serialPort = new SerialPort();
 
 
